@@ -117,6 +117,8 @@ public class instructionscript : MonoBehaviour
 		{
 			StopAllCoroutines();
 			text = message;
+			skip = 1;
+			StartCoroutine(TypeText());
 		}
 		
 		

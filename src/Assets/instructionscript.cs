@@ -27,7 +27,6 @@ public class instructionscript : MonoBehaviour
 		
 		if(selectedlevel==1)
 			message="Some Of Terrorist Entered The Stadium.. \n\n Your Goal Is To Find Terrorist and Shoot Them \n\n and Reach to your Target" +
-				"" +
 				" Score Before Your TimesUp \n\n Headshot Will Give You More" +
 				" Points\n\n Dont Shoot Audience";
 		
